@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Text.RegularExpressions;
+using UnityEngine;
+
+class HttpHelper
+{
+    public static IDictionary<string, string> ParseQueryString(string s)
+    {
+        if (s.Contains("?"))
+        {
+            // Everything after the first '?' is kept, so a fragment or a later '?' stays in the
+            // last value.
+            s = s.Substring(s.IndexOf('?') + 1);
+        }
+
+        var dictionary = new Dictionary<string, string>();
+        var queryParameters = Regex.Split(s, "&");
+        foreach (var param in queryParameters)
+        {
+            // A value holding its own '=' splits into more than two parts and is stored as empty;
+            // a repeated key keeps its last value.
+            var kvPair = Regex.Split(param, "=");
+            var key = kvPair[0];
+            var val = kvPair.Length == 2 ? UrlDecode(kvPair[1]) : string.Empty;
+            dictionary[key] = val;
+        }
+
+        return dictionary;
+    }
+
+    public static string ReplaceQueryStringParameter(string currentPageUrl, string paramToReplace, string newValue)
+    {
+        IDictionary<string, string> parameters = currentPageUrl.Contains("?") ? ParseQueryString(currentPageUrl) : new Dictionary<string, string>();
+        parameters[paramToReplace] = newValue;
+
+        StringBuilder sb = new StringBuilder();
+        bool separatorNeeded = true;
+        foreach (var keyValuePair in parameters)
+        {
+            if (!separatorNeeded)
+            {
+                sb.Append("&");
+            }
+            sb.Append(keyValuePair.Key);
+            sb.Append("=");
+            // Values are written back as stored: decoded by parsing, not re-escaped here.
+            sb.Append(keyValuePair.Value);
+            separatorNeeded = false;
+        }
+
+        // UriBuilder replaces the whole query, so parameters outside the dictionary are dropped.
+        return new UriBuilder(currentPageUrl) { Query = sb.ToString() }.ToString();
+    }
+
+
+    public static string UrlDecode(string url)
+    {
+        return WWW.UnEscapeURL(url);
+    }
+}
