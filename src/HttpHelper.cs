@@ -8,9 +8,10 @@ class HttpHelper
 {
     public static IDictionary<string, string> ParseQueryString(string s)
     {
+        s = s.Split('#')[0];
         if (s.Contains("?"))
         {
-            // Everything after the first '?' is kept, so a fragment or a later '?' stays in the
+            // With the fragment cut off above, everything after the first '?' is kept, so a later '?' stays in the
             // last value.
             s = s.Substring(s.IndexOf('?') + 1);
         }
@@ -19,9 +20,9 @@ class HttpHelper
         var queryParameters = Regex.Split(s, "&");
         foreach (var param in queryParameters)
         {
-            // A value holding its own '=' splits into more than two parts and is stored as empty;
+            // Only the first '=' parts key from value, so a value keeps its own '=';
             // a repeated key keeps its last value.
-            var kvPair = Regex.Split(param, "=");
+            var kvPair = param.Split('=', 2);
             var key = kvPair[0];
             var val = kvPair.Length == 2 ? UrlDecode(kvPair[1]) : string.Empty;
             dictionary[key] = val;
@@ -45,8 +46,8 @@ class HttpHelper
             }
             sb.Append(keyValuePair.Key);
             sb.Append("=");
-            // Values are written back as stored: decoded by parsing, not re-escaped here.
-            sb.Append(keyValuePair.Value);
+            // Values are stored decoded, so each is escaped again here.
+            sb.Append(Uri.EscapeDataString(keyValuePair.Value));
             separatorNeeded = false;
         }
 
