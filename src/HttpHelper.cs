@@ -20,6 +20,10 @@ class HttpHelper
         var queryParameters = Regex.Split(s, "&");
         foreach (var param in queryParameters)
         {
+            if (param.Length == 0)
+            {
+                continue;
+            }
             // Only the first '=' parts key from value, so a value keeps its own '=';
             // a repeated key keeps its last value.
             var kvPair = param.Split('=', 2);
