@@ -8,7 +8,9 @@ class HttpHelper
 {
     public static IDictionary<string, string> ParseQueryString(string s)
     {
-        s = s.Split('#')[0];
+        var beforeFragment = s.Split('#')[0];
+        // A '?' that stands only in the fragment starts no query, so the query is empty.
+        s = s.Contains("?") && !beforeFragment.Contains("?") ? string.Empty : beforeFragment;
         if (s.Contains("?"))
         {
             // With the fragment cut off above, everything after the first '?' is kept, so a later '?' stays in the

@@ -17,5 +17,6 @@ public class HttpHelperTests
         Assert.Equal("http://localhost:8080/shop?q=a%26b&name=blue%20cap&page=1#top",
             HttpHelper.ReplaceQueryStringParameter("http://localhost:8080/shop?q=a%26b&name=red%20hat&page=1#top", "name", "blue cap"));
         Assert.Equal("http://localhost:8080/shop?page=2", HttpHelper.ReplaceQueryStringParameter("http://localhost:8080/shop", "page", "2"));
+        Assert.Equal("http://localhost:8080/shop?page=2#/cart?item=1", HttpHelper.ReplaceQueryStringParameter("http://localhost:8080/shop#/cart?item=1", "page", "2"));
     }
 }
